@@ -22,13 +22,11 @@ namespace Updater
                     if (File.Exists(exeFile))
                     {
                         Console.WriteLine("Excluindo versão antiga...");
-                        File.Delete(exeFile);
                     }
 
                     Console.WriteLine("Renomeando novo executável...");
-                    // File.Move throws if the destination already exists, so the old launcher must
-                    // be deleted first.
-                    File.Move(newFile, exeFile);
+                    // Overwriting in the move keeps the old launcher in place if the rename fails.
+                    File.Move(newFile, exeFile, true);
 
                     Console.WriteLine("Atualização concluída com sucesso!");
                 }
@@ -41,6 +39,7 @@ namespace Updater
             {
                 // Opcional: salvar erro em arquivo para depuração
                 File.WriteAllText("updater_error.log", ex.Message);
+                Environment.ExitCode = 1;
             }
         }
     }
